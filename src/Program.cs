@@ -20,12 +20,12 @@ namespace CCModPackUpdater
 
 					// Directory.GetFiles returns full paths because appPath is absolute, so
 					// Path.Combine returns configFile itself.
-					string xmlOutputPath = Path.Combine(appPath, configFile);
-					string directory = Path.GetDirectoryName(xmlOutputPath);
+					string configPath = Path.Combine(appPath, configFile);
+					string directory = Path.GetDirectoryName(configPath);
 					
 					// CostumeSlots comes from the application settings and defaults to 2 when the
 					// config file sets nothing.
-					CCModConfig.INIGenerator generator = new CCModConfig.INIGenerator(ModProjectConfig.ParseConfig(xmlOutputPath), Properties.Settings.Default.CostumeSlots);
+					CCModConfig.INIGenerator generator = new CCModConfig.INIGenerator(ModProjectConfig.ParseConfig(configPath), Properties.Settings.Default.CostumeSlots);
 					generator.GenerateINIs(directory);
 				}
 				catch (Exception e)
